@@ -10,7 +10,7 @@ namespace WordAccessories
     internal class PasteAndFormat
     {
         // *** help funcs ***
-        static string path = ThisAddIn.myAppData + "\\PasteAndFormat.XML";
+        static string path = Path.Combine(ThisAddIn.myAppData, "PasteAndFormat.XML");
 
         static XDocument getPasteAndFormatXDoc()
         {

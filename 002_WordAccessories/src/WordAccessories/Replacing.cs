@@ -20,7 +20,7 @@ namespace WordAccessories
         {
             get
             {
-                string p = ThisAddIn.myAppData + @"\Replacements";
+                string p = System.IO.Path.Combine(ThisAddIn.myAppData, "Replacements");
                 if (!Directory.Exists(p))
                     Directory.CreateDirectory(p);
                 return p;
@@ -33,7 +33,7 @@ namespace WordAccessories
         {
             get
             {
-                return DefaultFolder + @"\Replacements.XML";
+                return System.IO.Path.Combine(DefaultFolder, "Replacements.XML");
             }
         }
         /// <summary>

@@ -39,7 +39,7 @@ namespace WordAccessories
 
         private void btnHelp_Click(object sender, RibbonControlEventArgs e)
         {
-            Process.Start(AppDomain.CurrentDomain.BaseDirectory + @"\Help.pdf");
+            Process.Start(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Help.pdf"));
         }
 
         private void btnNikud_Click(object sender, RibbonControlEventArgs e)
@@ -407,6 +407,10 @@ namespace WordAccessories
  
         public void updateUserReplaceMenu()
         {
+            for (int i = mnuReplace.Items.Count - 1; i >= 5; i--)
+                mnuReplace.Items.RemoveAt(i);
+            foreach (string s in Replacing.getReplacementsIDs())
+                mnuReplace.Items.Add(CreateRibbonButton(s, new RibbonControlEventHandler(replaceBtnClick)));
         }
 
         public void updatePasteStyles()
@@ -436,6 +440,7 @@ namespace WordAccessories
         private void replaceBtnClick(object sender, RibbonControlEventArgs e)
         {
             Replacement item = Replacing.getReplacementByID(((RibbonButton)sender).Label);
+            item.execute();
         }
 
         private void grpImud_DialogLauncherClick(object sender, RibbonControlEventArgs e)

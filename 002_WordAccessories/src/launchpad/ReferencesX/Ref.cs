@@ -63,6 +63,35 @@ namespace WordAccessories
             Globals.Ribbons.RibbonWA.enableRefButtons(true);
 
         }
+        public static void addRef()
+        {
+            Microsoft.Office.Interop.Word.Application app = ThisAddIn.app;
+            Microsoft.Office.Interop.Word.Document doc = app.ActiveDocument;
+            Microsoft.Office.Interop.Word.Selection sel = app.Selection;
+            if (targetBookmark == "")
+            {
+                ThisAddIn.showMessageOKOnly("עליך לסמן קודם את יעד ההיפר קישור!");
+                return;
+            }
+            if (doc.FullName != targetDoc)
+            {
+                ThisAddIn.showMessageOKOnly("ניתן ליצור הפניה רק במסמך שבו סומן היעד!");
+                return;
+            }
+            ThisAddIn.undoRecordStart("הוספת הפניה");
+            try
+            {
+                doc.Fields.Add(sel.Range, WdFieldType.wdFieldRef, targetBookmark + " \\h", false);
+            }
+            catch (Exception ex)
+            {
+                ThisAddIn.showError("addRef", ex, false);
+            }
+            finally
+            {
+                ThisAddIn.UndoRecordEnd("הוספת הפניה");
+            }
+        }
         public static void addHyprlink()
         {
             Microsoft.Office.Interop.Word.Application app = ThisAddIn.app;
