@@ -74,7 +74,7 @@ namespace WordHost
         /// <summary>
         /// A new document from lines of text, a line a paragraph. A line may start with directives in [[ ]]:
         /// [[style=Heading 1;align=center]] for the paragraph; a line [[section]] starts a new section (next page);
-        /// [[picture=300x200]] is a paragraph holding a blank picture of that size in points; [[header]]text sets
+        /// [[picture=300x200]] is a paragraph holding a blank picture of that size in pixels; [[header]]text sets
         /// the primary header of the section it stands in.
         /// </summary>
         public Word.Document Open(IEnumerable<string> lines)
