@@ -414,7 +414,7 @@ namespace WordAccessories
 
                         if (r.applyStyle.Length > 0)
                         {
-                            if(f.Execute2007(Replace: Word.WdReplace.wdReplaceOne) == false)
+                            if(f.Execute2007(Replace: Word.WdReplace.wdReplaceNone) == false)
                             {
                                 continue;
                             }

@@ -362,7 +362,7 @@ namespace WordAccessories
                 }
             }
 
-            string[] op = p.operations.Split('|');
+            string[] op = p.operations.Split(new[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
             List<Replacement> toRep = new List<Replacement>();
 
             foreach (string s in op)
