@@ -1,4 +1,3 @@
-using System.Reflection;
 using Xunit;
 using Word = Microsoft.Office.Interop.Word;
 
@@ -48,7 +47,7 @@ namespace WordAccessories.Tests
             var doc = Open("אין כאן תמונה");
             Select(doc, "כאן");
             string shown = null; // Mono's message box draws its text: it is kept in a field
-            PressAnswering("btnPicSplit", f => { shown = (string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f); OK(f); });
+            PressAnswering("btnPicSplit", f => { shown = MessageText(f); OK(f); });
             Assert.Equal("לא נמצאה תמונה במקום הסמן.", shown);
             Assert.True(doc.Saved);
         }

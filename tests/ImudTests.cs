@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using WordAccessories.Properties;
 using Xunit;
@@ -22,7 +21,7 @@ namespace WordAccessories.Tests
         /// <summary>Answers a message box with OK, keeping its text (the stand-in's MessageBox form holds it in a field).</summary>
         static Action<Form> OkKeeping(List<string> texts) => f =>
         {
-            texts.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
+            texts.Add(MessageText(f));
             OK(f);
         };
 

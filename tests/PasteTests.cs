@@ -18,7 +18,7 @@ namespace WordAccessories.Tests
         /// <summary>Notes the text of the message box (Mono draws it, with no label) before answering it.</summary>
         Action<Form> Note(Action<Form> answer) => f =>
         {
-            said.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f));
+            said.Add(MessageText(f));
             answer(f);
         };
 

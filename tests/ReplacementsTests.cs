@@ -19,7 +19,7 @@ namespace WordAccessories.Tests
         readonly List<string> said = new List<string>();
 
         /// <summary>Notes the text of the message box (Mono draws it, with no label) before answering it.</summary>
-        Action<Form> Note(Action<Form> answer) => f => { said.Add((string)f.GetType().GetField("msgbox_text", Private).GetValue(f)); answer(f); };
+        Action<Form> Note(Action<Form> answer) => f => { said.Add(MessageText(f)); answer(f); };
 
         static Replacement Rep(string id, string find, string replace, string group = "כללי") =>
             new Replacement(id, find, replace, false, "", false, "", "", 0, 0, "", group);

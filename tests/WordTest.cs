@@ -76,6 +76,10 @@ namespace WordAccessories.Tests
 
         protected static readonly Action<Form> Yes = Click(DialogResult.Yes), No = Click(DialogResult.No), OK = Click(DialogResult.OK);
 
+        /// <summary>A message box's text: Mono's message box draws it, and keeps it in a field rather than a Label.</summary>
+        protected static string MessageText(Form f) =>
+            (string)f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(f);
+
         protected static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
 
         protected static T Find<T>(Control c, string name) where T : Control => All(c).OfType<T>().First(x => x.Name == name);
