@@ -107,7 +107,7 @@ namespace WordAccessories
                 ThisAddIn.showMessageOKOnly("יש לשמור תחילה את המסמך!");
                 return;
             }
-            if (targetDoc.IndexOf('\\') == -1 && doc.FullName != targetDoc)
+            if (targetDoc.IndexOf(Path.DirectorySeparatorChar) == -1 && doc.FullName != targetDoc)
             {
                 ThisAddIn.showMessageOKOnly("לא ניתן ליצור היפר קישור מחוץ למסמך היעד\rמשום שלא שמרת אותו לפני יצירת הסימניה.");
                 return;
