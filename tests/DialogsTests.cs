@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -25,7 +24,7 @@ namespace WordAccessories.Tests
                 Find<TextBox>(f, "txtWrong").Text = "שגיא";
                 Answering(() => Find<Button>(f, "btnAdd").PerformClick(), m =>
                 {
-                    shown = (string)m.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(m);
+                    shown = MessageText(m);
                     OK(m);
                 });
                 Assert.Equal("יש למלא את המילה השגויה ואת תיקונה", shown);

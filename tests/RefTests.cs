@@ -17,7 +17,7 @@ namespace WordAccessories.Tests
         /// <summary>Notes the message box's text and presses its button.</summary>
         Action<Form> Answer(DialogResult r) => f =>
         {
-            shown = (string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+            shown = MessageText(f);
             // Mono's "No" also carries DialogResult.Cancel: Cancel is given to the box itself.
             if (r == DialogResult.Cancel) { f.DialogResult = r; f.Close(); return; }
             Click(r)(f);

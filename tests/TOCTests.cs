@@ -1,5 +1,4 @@
 using System;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using Word = Microsoft.Office.Interop.Word;
@@ -75,7 +74,7 @@ namespace WordAccessories.Tests
                 f.BeginInvoke((Action)(() => ok(f))); // empty: a message, the dialog stays
             }, m =>
             {
-                shown = (string)m.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(m);
+                shown = MessageText(m);
                 OK(m);
                 dlg.BeginInvoke((Action)(() =>
                 {

@@ -46,7 +46,8 @@ namespace WordHost
                         break;
                     case "--press":
                         int eq = value.IndexOf('=');
-                        host.Press(eq < 0 ? value : value.Substring(0, eq), eq < 0 ? null : value.Substring(eq + 1));
+                        try { host.Press(eq < 0 ? value : value.Substring(0, eq), eq < 0 ? null : value.Substring(eq + 1)); }
+                        catch (Exception e) { Console.Error.WriteLine(value + ": " + (e.InnerException ?? e).Message); } // Word goes on after a failing add-in
                         i++;
                         while (Application.OpenForms.Count > 0) // let the windows the job opened run until they are closed
                         {
