@@ -1,6 +1,8 @@
 // The example host's command line:
 //   mono WordHost.exe document.txt [--select START[:END] | --select-text TEXT] [--header] [--clipboard TEXT]
 //                     [--press NAME[=VALUE]]...
+// document.txt: a line a paragraph; directives in [[ ]] at a line's start: style=NAME;align=center (the paragraph),
+// section (a new section), columns=N (the section's text columns), picture=WxH, header (the section's header).
 using System;
 using System.IO;
 using System.Text;

@@ -75,7 +75,8 @@ namespace WordHost
         /// A new document from lines of text, a line a paragraph. A line may start with directives in [[ ]]:
         /// [[style=Heading 1;align=center]] for the paragraph; a line [[section]] starts a new section (next page);
         /// [[picture=300x200]] is a paragraph holding a blank picture of that size in pixels; [[header]]text sets
-        /// the primary header of the section it stands in.
+        /// the primary header of the section it stands in; [[columns=2]] gives the section it stands in that many text
+        /// columns.
         /// </summary>
         public Word.Document Open(IEnumerable<string> lines)
         {
@@ -98,6 +99,11 @@ namespace WordHost
                 Word.Range end = doc.Content;
                 end.Collapse(Word.WdCollapseDirection.wdCollapseEnd);
                 end.Move(Word.WdUnits.wdCharacter, -1);
+                if (directives.TryGetValue("columns", out string columns))
+                {
+                    doc.Sections[doc.Sections.Count].PageSetup.TextColumns.SetCount(int.Parse(columns));
+                    if (line.Length == 0) continue;
+                }
                 if (directives.ContainsKey("header"))
                 {
                     doc.Sections[doc.Sections.Count].Headers[Word.WdHeaderFooterIndex.wdHeaderFooterPrimary].Range.Text = line;
@@ -232,6 +238,6 @@ namespace WordHost
             if (run != null) yield return run;
         }
 
-        static string Visible(string s) => s.Replace("\r", "¶").Replace("\t", "→").Replace("\a", "¤").Replace("\f", "§");
+        static string Visible(string s) => s.Replace("\r", "¶").Replace("\t", "→").Replace("\a", "¤").Replace("\f", "§").Replace("\x0E", "↲");
     }
 }
