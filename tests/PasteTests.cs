@@ -22,10 +22,10 @@ namespace WordAccessories.Tests
             answer(f);
         };
 
-        /// <summary>Chooses an item as the user does (SelectionChangeCommitted is raised).</summary>
+        /// <summary>Chooses an item as the user does (the box takes the focus; SelectionChangeCommitted is raised).</summary>
         static void Choose(ComboBox c, object item)
         {
-            c.SelectedItem = item;
+            Focused(c).SelectedItem = item;
             typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
         }
 
@@ -123,25 +123,23 @@ namespace WordAccessories.Tests
                 Assert.Equal("tpPaste", Find<TabControl>(f, "tabControl1").SelectedTab.Name);
                 Assert.Contains("PDF", Find<ComboBox>(f, "cmbPasteDefs").Items.Cast<string>());
                 Button save = Find<Button>(f, "btnSavePasteDef");
-                // Mono raises the tab page's Enter (which reloads the first definition) on every move of the focus
-                // inside it: keep the focus where the clicks would leave it.
-                Find<TextBox>(f, "txtPasteDefName").Select();
-                Find<Button>(f, "btnNewPasteDef").PerformClick();
-                Answering(() => save.PerformClick(), Note(OK));
+                Focused(Find<Button>(f, "btnNewPasteDef")).PerformClick();
+                Answering(() => Focused(save).PerformClick(), Note(OK));
                 Assert.Equal("עליך לספק שם תצוגה!", said[0]);
 
-                Find<TextBox>(f, "txtPasteDefName").Text = "הגדרה א";
-                Find<ComboBox>(f, "cmbStylesPasteTab").SelectedItem = "ציטוט";
-                Find<ListBox>(f, "lstOperations").Items.Add("היפוך סוגריים");
-                Find<CheckBox>(f, "chkSkipFirstPara").Checked = true;
-                save.PerformClick();
+                // each control takes the focus, as a click gives it (Mono raises the page's Enter on each move)
+                Focused(Find<TextBox>(f, "txtPasteDefName")).Text = "הגדרה א";
+                Focused(Find<ComboBox>(f, "cmbStylesPasteTab")).SelectedItem = "ציטוט";
+                Focused(Find<ListBox>(f, "lstOperations")).Items.Add("היפוך סוגריים");
+                Focused(Find<CheckBox>(f, "chkSkipFirstPara")).Checked = true;
+                Focused(save).PerformClick();
                 PasteFormatDef made = PasteAndFormat.getPasteFormatDefByID("הגדרה א");
                 Assert.Equal(new[] { "ציטוט", "היפוך סוגריים", "True" }, new[] { made.applyStyle, made.operations, made.skipFirstPara.ToString() });
                 Assert.Contains("הגדרה א", PasteMenu());
 
                 Choose(Find<ComboBox>(f, "cmbPasteDefs"), "הגדרה א");
-                Find<TextBox>(f, "txtPasteDefName").Text = "הגדרה ב";
-                Answering(() => save.PerformClick(), Note(Yes));
+                Focused(Find<TextBox>(f, "txtPasteDefName")).Text = "הגדרה ב";
+                Answering(() => Focused(save).PerformClick(), Note(Yes));
                 Assert.StartsWith("האם ברצונך להחליף את ההגדרה 'הגדרה א'", said[1]);
                 Assert.Null(PasteAndFormat.getPasteFormatDefByID("הגדרה א"));
                 Assert.Equal("ציטוט", PasteAndFormat.getPasteFormatDefByID("הגדרה ב").applyStyle);
@@ -149,7 +147,7 @@ namespace WordAccessories.Tests
                 Assert.DoesNotContain("הגדרה א", PasteMenu());
 
                 Choose(Find<ComboBox>(f, "cmbPasteDefs"), "הגדרה ב");
-                Answering(() => Find<Button>(f, "btnRemovePasteDef").PerformClick(), Yes);
+                Answering(() => Focused(Find<Button>(f, "btnRemovePasteDef")).PerformClick(), Yes);
                 Assert.Null(PasteAndFormat.getPasteFormatDefByID("הגדרה ב"));
                 Assert.DoesNotContain("הגדרה ב", PasteMenu());
                 Assert.Contains("PDF", PasteMenu());

@@ -31,6 +31,7 @@ namespace WordAccessories.Tests
                 s.imudSkipIfSmaller = 55;
                 s.imudSkipIfAlignment = 1;
                 s.removeBlankRows = false;
+                s.rafeReplaceDagesh = false;
                 Open("א");
                 PressAnswering("grpImud", f =>
                 {
@@ -39,19 +40,23 @@ namespace WordAccessories.Tests
                     Assert.Equal(1, Find<ComboBox>(f, "cmbSkipIfAlignment").SelectedIndex);
                     Assert.False(Find<CheckBox>(f, "chkRemoveBlankRows").Checked);
                     Assert.False(save.Enabled);
-                    Find<CheckBox>(f, "chkRafeReplaceDagesh").Checked = !rafe;
-                    Find<CheckBox>(f, "chkPossibilityMistake").Checked = !mistake;
-                    Find<CheckBox>(f, "chkSplitInSectionEnd").Checked = !split;
-                    Find<NumericUpDown>(f, "nudSkipIfSmaller").Value = 80;
-                    Find<ComboBox>(f, "cmbSkipIfAlignment").SelectedIndex = 0;
+                    // each control takes the focus, as a click gives it (Mono raises the page's Enter on each move)
+                    Focused(Find<CheckBox>(f, "chkRafeReplaceDagesh")).Checked = true;
+                    Focused(Find<CheckBox>(f, "chkPossibilityMistake")).Checked = !mistake;
+                    Focused(Find<CheckBox>(f, "chkSplitInSectionEnd")).Checked = !split;
+                    Focused(Find<NumericUpDown>(f, "nudSkipIfSmaller")).Value = 80;
+                    Focused(Find<ComboBox>(f, "cmbSkipIfAlignment")).SelectedIndex = 0;
                     Assert.True(save.Enabled);
-                    save.PerformClick();
+                    Focused(save).PerformClick();
                     Assert.False(save.Enabled);
                     f.Close();
                 });
+                var doc = Open("ב\u05BCית");
+                doc.Range(2, 2).Select();
+                Press("rafe");
+                Assert.Equal("ב\u05BFית\r", Text(doc)); // the rafe saved replaces the dagesh
                 Assert.Equal(80, s.imudSkipIfSmaller);
                 Assert.Equal(0, s.imudSkipIfAlignment);
-                Assert.Equal(!rafe, s.rafeReplaceDagesh);
                 Assert.Equal(!mistake, s.markPossibilityMistake);
                 Assert.Equal(!split, s.splitInSectionEnd);
                 Assert.False(s.removeBlankRows);

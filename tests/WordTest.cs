@@ -80,6 +80,9 @@ namespace WordAccessories.Tests
         protected static string MessageText(Form f) =>
             (string)f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(f);
 
+        /// <summary>Gives the control the focus, as a click on it does.</summary>
+        protected static T Focused<T>(T c) where T : Control { c.Select(); return c; }
+
         protected static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
 
         protected static T Find<T>(Control c, string name) where T : Control => All(c).OfType<T>().First(x => x.Name == name);

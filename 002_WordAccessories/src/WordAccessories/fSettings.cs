@@ -10,6 +10,7 @@ namespace WordAccessories
         bool newRecord = false;
         bool changed = false;
         string selectTab = "";
+        TabPage pageEntered; // a page loads when it is come to (Mono raises its Enter on every move of the focus inside it)
 
         public fSettings(string tabName = "")
         {
@@ -29,6 +30,8 @@ namespace WordAccessories
 
         private void tpPaste_Enter(object sender, EventArgs e)
         {
+            if (pageEntered == tpPaste) return;
+            pageEntered = tpPaste;
             fillCmbPasteDefs();
             cmbStylesPasteTab.Items.Clear();
             cmbStylesPasteTab.Items.AddRange(ThisAddIn.getStyles());
@@ -194,6 +197,8 @@ namespace WordAccessories
 
         private void tpNikud_Enter(object sender, EventArgs e)
         {
+            if (pageEntered == tpNikud) return;
+            pageEntered = tpNikud;
             chkRafeReplaceDagesh.Checked = Settings.Default.rafeReplaceDagesh;
             nudSkipIfSmaller.Value = Settings.Default.imudSkipIfSmaller;
             cmbSkipIfAlignment.SelectedIndex = Settings.Default.imudSkipIfAlignment;
