@@ -29,7 +29,7 @@ namespace WordAccessories.Tests
             var doc = AfterLabel("3", "123", "קו", ".");
             Press("btnLines");
             Assert.Equal("שם1.\t\t2.\t\t3.\t\r\r", Text(doc));
-            Assert.Equal("12.66667:Right:Lines,34:Left:Spaces,36.66667:Right:Lines,58:Left:Spaces,60.66667:Right:Lines",
+            Assert.Equal("155.8333:Right:Lines,159.8333:Left:Spaces,303.6666:Right:Lines,307.6666:Left:Spaces,451.4999:Right:Lines",
                 Tabs(doc.Paragraphs[1]));
             Assert.Equal("", Tabs(doc.Paragraphs[2]));
         }
@@ -42,7 +42,7 @@ namespace WordAccessories.Tests
             doc.Paragraphs[1].TabStops.Add(200);
             Press("btnLines");
             Assert.Equal("שםא)\t\tב)\t\r\r", Text(doc));
-            Assert.Equal("5:Left:Spaces,15.5:Right:Dots,34:Left:Spaces,39.5:Right:Dots", Tabs(doc.Paragraphs[1]));
+            Assert.Equal("5:Left:Spaces,230.25:Right:Dots,234.25:Left:Spaces,452.5:Right:Dots", Tabs(doc.Paragraphs[1]));
             Assert.Equal("5:Left:Spaces,200:Left:Spaces", Tabs(doc.Paragraphs[2]));
         }
 
@@ -52,7 +52,9 @@ namespace WordAccessories.Tests
             var doc = AfterLabel("3", "123", "קו", ".");
             Press("btn1Line");
             Assert.Equal("שם\t\r\r", Text(doc));
-            Assert.Equal("24:Right:Lines", Tabs(doc.Paragraphs[1]));
+            Assert.Equal("453.5:Right:Lines", Tabs(doc.Paragraphs[1]));
+            Press("btn1Line"); // at the start of the empty line
+            Assert.Equal("453.5:Right:Lines", Tabs(doc.Paragraphs[2]));
         }
     }
 }

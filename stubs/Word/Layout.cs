@@ -159,13 +159,15 @@ namespace Microsoft.Office.Interop.Word
                 case WdInformation.wdHorizontalPositionRelativeToTextBoundary:
                     {
                         Fmt mark = s.F[rect.End - 1];
-                        int k = r.end - rect.Start;
                         float cw = Math.Max(s.CharValue(rect.End - 1, f => f.Size, mark).Value,
                             s.CharValue(rect.End - 1, f => f.SizeBi, mark).Value) * 0.5f;
+                        float w = 0; // a tab goes on to the next tab stop beyond it
+                        foreach (char c in s.Text(rect.Start, r.end))
+                            w = c == '\t' ? TabStops.Inherited(mark, s).Select(ts => ts.pos).Where(p => p > w).DefaultIfEmpty(w + cw).First() : w + cw;
                         float first = s.ParaValue(mark, f => f.FirstLineIndent).Value;
                         float x = RightToLeft(s.Text(rect.Start, rect.End))
-                            ? rect.Left + rect.Width - s.ParaValue(mark, f => f.RightIndent).Value - first - k * cw
-                            : rect.Left + s.ParaValue(mark, f => f.LeftIndent).Value + first + k * cw;
+                            ? rect.Left + rect.Width - s.ParaValue(mark, f => f.RightIndent).Value - first - w
+                            : rect.Left + s.ParaValue(mark, f => f.LeftIndent).Value + first + w;
                         x = Math.Max(rect.Left, Math.Min(x, rect.Left + rect.Width));
                         return t == WdInformation.wdHorizontalPositionRelativeToPage ? x : x - rect.Left;
                     }

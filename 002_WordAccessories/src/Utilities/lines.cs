@@ -28,7 +28,7 @@ namespace WordAccessories {
                 }
 
                 int margin = 5; //the margin on the left of the last line-number.
-                float pos = (mikum() - (margin * (num - 1))) / num; //where to put lines
+                float pos = (sel.PageSetup.TextColumns.Width - mikum() - (margin * (num - 1))) / num; //where to put lines
 
                 //Add tabStops for all the lines
                 for (int i = 1; i <= num; i++)  {
