@@ -56,10 +56,16 @@ namespace WordAccessories.Tests
             Press("btnDivideHeading");
             for (int i = 0; i < 10; i++) Press("btnColWithMinus"); // 56 -> 20, then refused
             Assert.Equal(new float[] { 40, 20, 40 }, Widths(Table(doc)));
+            Press("btnColWidthPlus"); // widening is still allowed
+            Assert.Equal(new float[] { 38, 24, 38 }, Widths(Table(doc)));
             Press("btnDivideHeading"); // again inside the table: a new one in its place
             Assert.Single(doc.Sections[1].Headers[Word.WdHeaderFooterIndex.wdHeaderFooterPrimary].Range.Tables.Cast<Word.Table>());
             for (int i = 0; i < 8; i++) Press("btnColWidthPlus"); // 56 -> 80, then refused
             Assert.Equal(new float[] { 10, 80, 10 }, Widths(Table(doc)));
+            Press("btnColWithMinus");
+            Press("btnColWithMinus");
+            Press("btnUndo"); // the refused presses left no undo record open: one press is taken back
+            Assert.Equal(new float[] { 12, 76, 12 }, Widths(Table(doc)));
         }
 
         [Fact]

@@ -50,6 +50,9 @@ namespace WordAccessories.Tests
             Press("button5");
             Assert.Equal("--ב-ג-----", Marks(doc.Content));
             Assert.Equal("------", Marks(header));
+            Select(doc, "ב");
+            Press("button8"); // red: none in the selection, ג outside it stays
+            Assert.Equal("--ב-ג-----", Marks(doc.Content));
             doc.Range(6, 7).HighlightColorIndex = Word.WdColorIndex.wdBlue;
             header.HighlightColorIndex = Word.WdColorIndex.wdBlue;
             Select(doc, "ג ד");

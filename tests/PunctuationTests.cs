@@ -16,9 +16,9 @@ namespace WordAccessories.Tests
         [Fact]
         public void PisukMendsSpacesAroundPunctuation()
         {
-            var doc = Open("שלום ,עולם.מה שלום(כולם) ? טוב( מאוד) 3 .", "אמר \" כן\" - לא");
+            var doc = Open("שלום ,עולם.מה שלום(כולם) ? טוב( מאוד) 3 .", "אמר \" כן\" - לא", "[שם (א)] [(ב)]");
             Press("btnPisuk");
-            Assert.Equal("שלום, עולם. מה שלום (כולם) ? טוב (מאוד) 3.\rאמר \" כן\" - לא\r", Text(doc));
+            Assert.Equal("שלום, עולם. מה שלום (כולם) ? טוב (מאוד) 3.\rאמר \" כן\" - לא\r[שם (א)] [(ב)]\r", Text(doc));
             Assert.Equal("", Red(doc));
         }
 

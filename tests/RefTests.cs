@@ -50,6 +50,9 @@ namespace WordAccessories.Tests
             Assert.Equal(Word.WdFieldType.wdFieldRef, f.Type);
             Assert.Contains(bm.Name + " \\h", f.Code.Text);
             Assert.Equal("שלום", f.Result.Text);
+            Press("btnHyperlink"); // within the unsaved document: the bookmark alone
+            Word.Hyperlink h = doc.Hyperlinks[1];
+            Assert.Equal(("", bm.Name), (h.Address, h.SubAddress));
 
             Open("מסמך אחר");
             PressAnswering("btnRef", Answer(DialogResult.OK));
@@ -73,7 +76,7 @@ namespace WordAccessories.Tests
                 Select(target, "שניה");
                 Press("btnHyperlink");
                 Word.Hyperlink here = target.Hyperlinks[1];
-                Assert.Equal(bm, here.SubAddress);
+                Assert.Equal(("", bm), (here.Address, here.SubAddress));
                 Assert.Equal("שניה", here.Range.Text);
 
                 Open("לא נשמר");

@@ -92,7 +92,6 @@ namespace WAHeader
         public int changeWidthOfMiddleCol(bool minus = false)
         {
             string undoText = (minus ? "הצר" : "הרחב")+" עמודה אמצעית";
-            WordAccessories.ThisAddIn.undoRecordStart(undoText);
             Word.Range rng = ThisAddIn.app.Selection.Range;
             rng.WholeStory();
             Word.Table tbl = null;
@@ -100,8 +99,9 @@ namespace WAHeader
                 tbl = rng.Tables[1];
             if (tbl == null || tbl.Columns.Count != 3)
                 return -1;
-            if (tbl.Columns[2].PreferredWidth > 79 || tbl.Columns[2].PreferredWidth < 21)
+            if (minus ? tbl.Columns[2].PreferredWidth < 21 : tbl.Columns[2].PreferredWidth > 79)
                 return -1;
+            WordAccessories.ThisAddIn.undoRecordStart(undoText);
             tbl.Columns[2].PreferredWidth += 4 * (minus ? -1 : 1);
             tbl.Columns[1].PreferredWidth += 2 * (minus ? 1 : -1);
             tbl.Columns[3].PreferredWidth += 2 * (minus ? 1 : -1);

@@ -240,10 +240,10 @@ namespace WordAccessories
         {
             Replacement[] r1 =
             {
-                new Replacement("", @"([א-תA-z0-9]) ([,.:\?\!\)\]])", @"\1\2", true, "", false, "", "", 0, 0, "", "", false),  // Remove a space before a punctuation.
-                new Replacement("", @"([,.:\?\!\)\]])([א-תA-z])", @"\1 \2", true, "", false, "", "", 0, 0, "", "", false),  // Add a space after a punctuation.
-                new Replacement("", @"([א-תA-z0-9])([\(\[])", @"\1 \2", true, "", false, "", "", 0, 0, "", "", false),  // Add a space before a parentheses.
-                new Replacement("", @"([\(\[]) ([א-תA-z0-9])", @"\1\2", true, "", false, "", "", 0, 0, "", "", false)  // Remove a space after a parentheses.
+                new Replacement("", @"([א-תA-Za-z0-9]) ([,.:\?\!\)\]])", @"\1\2", true, "", false, "", "", 0, 0, "", "", false),  // Remove a space before a punctuation.
+                new Replacement("", @"([,.:\?\!\)\]])([א-תA-Za-z])", @"\1 \2", true, "", false, "", "", 0, 0, "", "", false),  // Add a space after a punctuation.
+                new Replacement("", @"([א-תA-Za-z0-9])([\(\[])", @"\1 \2", true, "", false, "", "", 0, 0, "", "", false),  // Add a space before a parentheses.
+                new Replacement("", @"([\(\[]) ([א-תA-Za-z0-9])", @"\1\2", true, "", false, "", "", 0, 0, "", "", false)  // Remove a space after a parentheses.
             };
 
             Replacing.replace(r1, null, "תיקון פיסוק שגוי", false, false);
@@ -253,8 +253,8 @@ namespace WordAccessories
                 r1 = new Replacement[]
                 {
                     new Replacement("", "? ['\"] ?", "", true, "", false, "", "", 0, 6, "", "", false),  // Mark marks preceded or followed by space.
-                    new Replacement("", "? -[א-תA-z]", "", true, "", false, "", "", 0, 6, "", "", false),  // Mark minus sign with preceding space, or following letter.
-                    new Replacement("", "[א-תA-z0-9]- ?", "", true, "", false, "", "", 0, 6, "", "", false),  // Mark minus sign with preceding letter, or following space.
+                    new Replacement("", "? -[א-תA-Za-z]", "", true, "", false, "", "", 0, 6, "", "", false),  // Mark minus sign with preceding space, or following letter.
+                    new Replacement("", "[א-תA-Za-z0-9]- ?", "", true, "", false, "", "", 0, 6, "", "", false),  // Mark minus sign with preceding letter, or following space.
                     new Replacement("", "? /?", "", true, "", false, "", "", 0, 6, "", "", false),  // Mark slash with preceding space.
                     new Replacement("", "?/ ?", "", true, "", false, "", "", 0, 6, "", "", false)  // Mark slash
                 };
@@ -716,7 +716,7 @@ namespace WordAccessories
                 {
                     int e2 = r.End;
 
-                    while (f.Execute2007(Replace: Word.WdReplace.wdReplaceNone))
+                    while (f.Execute2007(Replace: Word.WdReplace.wdReplaceNone) && r.Start < e2)
                     {
                         if (r.HighlightColorIndex == c)
                         {

@@ -119,7 +119,7 @@ namespace WordAccessories
                     sel.InsertAfter(Path.GetFileNameWithoutExtension(targetDoc));
                 Range range = sel.Range;
                 if (range.End == range.StoryLength) range.End--;
-                Microsoft.Office.Interop.Word.Hyperlink link = doc.Hyperlinks.Add(range, MakeRelativePath(doc.FullName, targetDoc), targetBookmark);
+                Microsoft.Office.Interop.Word.Hyperlink link = doc.Hyperlinks.Add(range, doc.FullName == targetDoc ? "" : MakeRelativePath(doc.FullName, targetDoc), targetBookmark);
                 if (link == null)
                 {
                     ThisAddIn.showMessageOKOnly("יצירת היפר-לינק נכשלה!");
