@@ -8,6 +8,7 @@ using System.Xml.Linq;
 using Microsoft.Office.Tools.Ribbon;
 using WordAccessories.Properties;
 using Xunit;
+using Word = Microsoft.Office.Interop.Word;
 
 namespace WordAccessories.Tests
 {
@@ -177,6 +178,7 @@ namespace WordAccessories.Tests
                 Answering(() => Find<Button>(f, "cmdLoad").PerformClick(), FileName(old));
                 Assert.Equal(old, Settings.Default.ReplacementsList);
                 Assert.Equal(new[] { "ישנה" }, Listed(f));
+                Assert.Contains("ישנה", ReplaceMenu());
                 Find<Button>(f, "btnSelectAll").PerformClick();
                 Find<Button>(f, "btnExecute").PerformClick();
                 Assert.Equal("אדג\r", Text(doc));
@@ -212,18 +214,19 @@ namespace WordAccessories.Tests
             WithManager(ListFile("רשימה 6"), f =>
             {
                 Find<Button>(f, "btnNewRep").PerformClick();
-                Find<TextBox>(f, "txtReplacementName").Text = "לחדש";
+                Find<TextBox>(f, "txtReplacementName").Text = "לסמן";
                 Find<TextBox>(f, "txtFind").Text = "ישן";
-                Find<TextBox>(f, "txtReplace").Text = "חדש";
+                Find<ComboBox>(f, "cmbHighlight").SelectedIndex = 1; // highlight only: no replace text
                 Find<Button>(f, "btnSaveRep").PerformClick();
-                Assert.Contains("לחדש", ReplaceMenu());
+                Assert.Contains("לסמן", ReplaceMenu());
 
-                Press("לחדש");
-                Assert.Equal("חדש וחדש\r", Text(doc));
+                Press("לסמן");
+                Assert.Equal("ישן וישן\r", Text(doc));
+                Assert.Equal(Word.WdColorIndex.wdYellow, doc.Range(5, 8).HighlightColorIndex);
 
-                SelectOnly(f, "לחדש");
+                SelectOnly(f, "לסמן");
                 Answering(() => Find<Button>(f, "btnDelRep").PerformClick(), Yes);
-                Assert.DoesNotContain("לחדש", ReplaceMenu());
+                Assert.DoesNotContain("לסמן", ReplaceMenu());
             });
         }
     }

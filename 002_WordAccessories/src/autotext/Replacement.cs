@@ -73,7 +73,7 @@ namespace WordAccessories
         }
         public bool execute()
         {
-            return Replacing.replace(ThisAddIn.getRange(false), find, replace, matchWildcards, applyStyle, askForCreationStyle, false, "");
+            return Replacing.replace(new Replacement[] { this }, null, "החלפה באמצעות 'עזרים לוורד'");
         }
         public bool execute(Microsoft.Office.Interop.Word.Range range)
         {

@@ -379,6 +379,7 @@ namespace WordAccessories {
                 Replacing.Path = openFileDialog1.FileName;
                 fillList();
                 Properties.Settings.Default.ReplacementsList = Replacing.Path;
+                Globals.Ribbons.RibbonWA.updateUserReplaceMenu();
             }
         }
 
@@ -393,6 +394,7 @@ namespace WordAccessories {
                 fillList();
                 btnNewRep_Click(null, null);
                 Properties.Settings.Default.ReplacementsList = Replacing.Path;
+                Globals.Ribbons.RibbonWA.updateUserReplaceMenu();
             }
         }
 
