@@ -162,8 +162,9 @@ namespace Microsoft.Office.Interop.Word
                         float cw = Math.Max(s.CharValue(rect.End - 1, f => f.Size, mark).Value,
                             s.CharValue(rect.End - 1, f => f.SizeBi, mark).Value) * 0.5f;
                         float w = 0; // a tab goes on to the next tab stop beyond it
+                        List<TabStop> stops = TabStops.Inherited(mark, s);
                         foreach (char c in s.Text(rect.Start, r.end))
-                            w = c == '\t' ? TabStops.Inherited(mark, s).Select(ts => ts.pos).Where(p => p > w).DefaultIfEmpty(w + cw).First() : w + cw;
+                            w = c == '\t' ? stops.Select(ts => ts.pos).Where(p => p > w).DefaultIfEmpty(w + cw).First() : w + cw;
                         float first = s.ParaValue(mark, f => f.FirstLineIndent).Value;
                         float x = RightToLeft(s.Text(rect.Start, rect.End))
                             ? rect.Left + rect.Width - s.ParaValue(mark, f => f.RightIndent).Value - first - w
