@@ -93,7 +93,7 @@ namespace WAHeader
         {
             string undoText = (minus ? "הצר" : "הרחב")+" עמודה אמצעית";
             Word.Range rng = ThisAddIn.app.Selection.Range;
-            rng.WholeStory();
+            if (rng.Tables.Count == 0) rng.WholeStory(); // the table under the cursor, else the story's first
             Word.Table tbl = null;
             if (rng.Tables.Count > 0)
                 tbl = rng.Tables[1];
