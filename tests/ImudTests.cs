@@ -157,6 +157,10 @@ namespace WordAccessories.Tests
             List<string> seen = PressAnswering("btnBalanceColumnsThisPage", Yes);
             Assert.Single(seen);
             Assert.Equal("א1\rא2\rא3\rא4\r", Text(doc).Replace("\x0E", ""));
+
+            doc = TwoColumns("א1", "א2", "", "\x0Eב1", "ב2", "ב3", "ב4", "ב5", "ב6", "ב7", "ב8"); // split again at the middle of both columns
+            Press("btnBalanceColumnsThisPage");
+            Assert.Equal("א1\rא2\r\x0Eב1\rב2\rב3\r\x0Eב4\rב5\rב6\rב7\rב8\r", Text(doc));
         }
 
         [Fact]

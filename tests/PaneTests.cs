@@ -30,6 +30,7 @@ namespace WordAccessories.Tests
                 Assert.Equal("אבא נשאר בבית\r", App.Selection.Text);
                 Assert.Equal(new[] { "אבא הלך לשוק ", "הבן הלך הביתה " }, Search(pane, "הלך"));
                 Assert.Equal(new[] { "לא נמצאו תוצאות" }, Search(pane, "הבן לשוק"));
+                Assert.Equal(new[] { "אבא הלך לשוק ", "הבן הלך הביתה ", "אבא נשאר בבית " }, Search(pane, "אבא/הבן"));
             }
             finally { pane.Visible = false; }
         }

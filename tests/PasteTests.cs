@@ -146,6 +146,15 @@ namespace WordAccessories.Tests
                 Assert.Contains("הגדרה ב", PasteMenu());
                 Assert.DoesNotContain("הגדרה א", PasteMenu());
 
+                Focused(Find<Button>(f, "btnNewPasteDef")).PerformClick(); // saved as another over an existing one: both stay
+                Focused(Find<TextBox>(f, "txtPasteDefName")).Text = "הגדרה ג";
+                Focused(save).PerformClick();
+                Focused(Find<TextBox>(f, "txtPasteDefName")).Text = "הגדרה ב";
+                Answering(() => Focused(save).PerformClick(), No, Yes);
+                Assert.Equal("", PasteAndFormat.getPasteFormatDefByID("הגדרה ג").operations);
+                Assert.Equal("", PasteAndFormat.getPasteFormatDefByID("הגדרה ב").operations);
+                Assert.Single(PasteAndFormat.getPasteFormatIDs(), "הגדרה ב");
+
                 Choose(Find<ComboBox>(f, "cmbPasteDefs"), "הגדרה ב");
                 Answering(() => Focused(Find<Button>(f, "btnRemovePasteDef")).PerformClick(), Yes);
                 Assert.Null(PasteAndFormat.getPasteFormatDefByID("הגדרה ב"));
@@ -157,6 +166,7 @@ namespace WordAccessories.Tests
                 f.Close();
                 PasteAndFormat.remove("הגדרה א");
                 PasteAndFormat.remove("הגדרה ב");
+                PasteAndFormat.remove("הגדרה ג");
                 Globals.Ribbons.RibbonWA.updatePasteStyles();
             }
         }

@@ -58,6 +58,11 @@ namespace WordAccessories.Tests
             PressAnswering("btnRef", Answer(DialogResult.OK));
             Assert.Contains("רק במסמך שבו סומן היעד", shown);
             Assert.Equal(0, App.ActiveDocument.Fields.Count);
+
+            doc = Open("בראשית ברא אלהים את השמים ואת הארץ"); // a long target: the name keeps to Word's 40 letters
+            doc.Content.Select();
+            PressAnswering("btnBookmark", No);
+            Assert.Matches("^_[0-9]{12}בראשיתבראאלהיםאתהשמיםואתהאר$", doc.Bookmarks[1].Name);
         }
 
         [Fact]

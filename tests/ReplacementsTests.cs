@@ -58,8 +58,10 @@ namespace WordAccessories.Tests
 
         static string[] Listed(Form f) => Find<ListView>(f, "listView1").Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
 
+        /// <summary>Chooses one item as a click does: the others are let go first.</summary>
         static void SelectOnly(Form f, string id)
         {
+            foreach (ListViewItem i in Find<ListView>(f, "listView1").Items) i.Selected = false;
             foreach (ListViewItem i in Find<ListView>(f, "listView1").Items) i.Selected = i.Text == id;
         }
 
@@ -75,16 +77,17 @@ namespace WordAccessories.Tests
         [Fact]
         public void ManagerAddsAReplacementAndRunsTheCheckedOnes()
         {
-            var doc = Open("אבא ואמא");
-            WithManager(ListFile("רשימה 1", Rep("קיים", "ו", "ו")), f =>
+            var doc = Open("אבא ו%אמא%"); // codes round אמא: deleted
+            var codes = new Replacement("קודים", "אמא", "", false, "", false, "%", "%", 2, 0, "", "כללי", true);
+            WithManager(ListFile("רשימה 1", Rep("קיים", "ו", "ו"), codes), f =>
             {
                 Assert.Equal("החלפות משתמש - " + Replacing.Path, f.Text);
                 Find<Button>(f, "btnNewRep").PerformClick();
                 Find<TextBox>(f, "txtFind").Text = "א";
                 Find<TextBox>(f, "txtReplace").Text = "ע";
                 Find<Button>(f, "btnSaveRep").PerformClick();
-                Assert.Equal(new[] { "קיים", "א>ע" }, Ids());
-                Assert.Equal(new[] { "קיים", "א>ע" }, Listed(f));
+                Assert.Equal(new[] { "קיים", "קודים", "א>ע" }, Ids());
+                Assert.Equal(new[] { "קיים", "קודים", "א>ע" }, Listed(f));
                 Find<Button>(f, "btnExecute").PerformClick();
                 Assert.Equal("עבע ועמע\r", Text(doc));
             });
@@ -101,6 +104,19 @@ namespace WordAccessories.Tests
                 Find<Button>(f, "btnSaveRep").PerformClick();
                 Assert.Equal("44", Replacing.getReplacementByID("ב").replace);
                 Assert.Equal(new[] { "א", "ב", "ג" }, Listed(f));
+
+                Find<Button>(f, "btnNewRep").PerformClick(); // a new one over an existing one
+                Find<TextBox>(f, "txtReplacementName").Text = "ג";
+                Find<TextBox>(f, "txtFind").Text = "7";
+                Find<TextBox>(f, "txtReplace").Text = "8";
+                Answering(() => Find<Button>(f, "btnSaveRep").PerformClick(), Yes);
+                Assert.Equal("8", Replacing.getReplacementByID("ג").replace);
+                SelectOnly(f, "א"); // saved as another over an existing one: both stay
+                Find<TextBox>(f, "txtReplacementName").Text = "ג";
+                Answering(() => Find<Button>(f, "btnSaveRep").PerformClick(), No, Yes);
+                Assert.Equal(new[] { "א", "ב", "ג" }, Ids());
+                Assert.Equal(new[] { "א", "ב", "ג" }, Listed(f));
+                Assert.Equal("2", Replacing.getReplacementByID("ג").replace);
 
                 SelectOnly(f, "א"); // copied and pasted again: the same replacement is not added twice
                 Find<Button>(f, "btnCopy").PerformClick();

@@ -78,7 +78,7 @@ namespace WordAccessories.Tests
                 OK(m);
                 dlg.BeginInvoke((Action)(() =>
                 {
-                    Find<TextBox>(dlg, "txtText").Text = "ערך";
+                    Find<TextBox>(dlg, "txtText").Text = "רמב\"ם"; // a quote within the entry
                     Find<NumericUpDown>(dlg, "nudLevel").Value = 2;
                     ok(dlg);
                 }));
@@ -87,11 +87,11 @@ namespace WordAccessories.Tests
             Assert.Equal("יש להזין את טקסט הערך", shown);
             Word.Field tc = doc.Fields[1];
             Assert.Equal(Word.WdFieldType.wdFieldTOCEntry, tc.Type);
-            Assert.Contains("\"ערך\" \\l 2", tc.Code.Text);
+            Assert.Contains("\"רמב\\\"ם\" \\l 2", tc.Code.Text);
 
             doc.Range(0, 0).Select();
             Press("btnTOC");
-            Assert.StartsWith("ערך\t1\rפרק\t1\r", Text(doc));
+            Assert.StartsWith("רמב\"ם\t1\rפרק\t1\r", Text(doc));
         }
     }
 }

@@ -76,6 +76,7 @@ namespace WordAccessories
             
             pairStart = rangeStart;
             nextPairStart = -1;
+            skipPair = false;
 
             Word.Rectangles rects = Page.Rectangles;
             Word.Rectangle rect;
@@ -114,8 +115,7 @@ namespace WordAccessories
 
                         if (previousRect == null) // first?
                         {
-                            blankRemoved = DeleteBlankRows(range);
-                            if (blankRemoved) continue;
+                            if (DeleteBlankRows(range)) { blankRemoved = true; continue; }
 
                         }
 
@@ -141,8 +141,7 @@ namespace WordAccessories
                         {
                             if (SecondCol == null) // second col
                             {
-                                blankRemoved = DeleteBlankRows(range);
-                                if (blankRemoved) continue;
+                                if (DeleteBlankRows(range)) { blankRemoved = true; continue; }
 
                                 // commit first col change
                                 FirstCol.LastRect = previousRect;
@@ -278,7 +277,7 @@ namespace WordAccessories
             if (nextPairStart > -1)
             {
                 Analyze(nextPairStart);
-                Balance();
+                done |= Balance();
             }
             return (done || blankRemoved);
         }
@@ -342,7 +341,7 @@ namespace WordAccessories
 
                     if (ran.Frames.Count > 0) continue;
                     height = rect.Top + rect.Height - FirstCol.Top; // calculated from first col top.
-                    if (SecondCol != null && rect.Left == SecondCol.Left) height += (FirstCol.Height - FirstCol.Top); // second col bottom
+                    if (SecondCol != null && rect.Left == SecondCol.Left) height += FirstCol.Height; // second col bottom
                     if (height < mid)  continue;
                     midRect = rect;
                     break;
@@ -352,7 +351,7 @@ namespace WordAccessories
                 if (lines.Count > 1)
                 {
                     int i = height - mid;
-                    line = lines[lines.Count - (i / (midRect.Height / lines.Count))];
+                    line = lines[lines.Count - (int)(i / ((float)midRect.Height / lines.Count))];
                 }
                 else
                 {

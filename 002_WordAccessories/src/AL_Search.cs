@@ -201,7 +201,7 @@ namespace WordAccessories
                                 range.Expand(Word.WdUnits.wdParagraph);
                             }
 
-                            if (newResult.Start == 0 || range.Start < newResult.Start)
+                            if (newResult.End == 0 || range.Start < newResult.Start)
                                 newResult = new result((byte)range.StoryType, range.Start, range.End);
                         }
                     }

@@ -25,8 +25,17 @@ namespace WordAccessories
             switch (i)
             {
                 case 0:
-                    sel.Font.Size += 0.5f * sign;
-                    sel.Font.SizeBi += 0.5f * sign;
+                    if (sel.Font.Size == (float)WdConstants.wdUndefined || sel.Font.SizeBi == (float)WdConstants.wdUndefined)
+                        foreach (Word.Range c in sel.Range.Characters) // several sizes: each by its own
+                        {
+                            c.Font.Size += 0.5f * sign;
+                            c.Font.SizeBi += 0.5f * sign;
+                        }
+                    else
+                    {
+                        sel.Font.Size += 0.5f * sign;
+                        sel.Font.SizeBi += 0.5f * sign;
+                    }
                     break;
                 case 1:
                     sel.Font.Scaling += 5 * sign;

@@ -185,11 +185,6 @@ namespace Microsoft.Office.Tools.Ribbon
     public class RibbonDropDownItem : RibbonComponent
     {
         public string Label { get; set; }
-
-        public override string ToString()
-        {
-            return Label;
-        }
     }
 
     public class RibbonDropDown : RibbonControl

@@ -34,7 +34,7 @@ namespace Microsoft.Office.Interop.Word
 
         internal static string Keyword(WdFieldType t) => kinds.FirstOrDefault(k => k.Value == t).Key ?? "";
 
-        /// <summary>The code's words; quoted ones without their quotes.</summary>
+        /// <summary>The code's words; quoted ones without their quotes (\" in them stands for a quote).</summary>
         internal List<string> Tokens()
         {
             string c = code.Text(0, code.Length);
@@ -43,7 +43,11 @@ namespace Microsoft.Office.Interop.Word
             {
                 if (c[i] == ' ') { i++; continue; }
                 int j;
-                if (c[i] == '"') { j = c.IndexOf('"', i + 1); if (j < 0) j = c.Length; list.Add(c.Substring(i + 1, j - i - 1)); i = j + 1; }
+                if (c[i] == '"')
+                {
+                    for (j = i + 1; j < c.Length && c[j] != '"'; j++) if (c[j] == '\\' && j + 1 < c.Length && c[j + 1] == '"') j++;
+                    list.Add(c.Substring(i + 1, j - i - 1).Replace("\\\"", "\"")); i = j + 1;
+                }
                 else { j = c.IndexOf(' ', i); if (j < 0) j = c.Length; list.Add(c.Substring(i, j - i)); i = j; }
             }
             return list;

@@ -22,8 +22,9 @@ namespace WordAccessories {
                 ots = sel.ParagraphFormat.Duplicate.TabStops;
 
                 //remove active  tabs far from RIGHT
-                foreach (TabStop ts in sel.ParagraphFormat.TabStops)
+                for (int t = sel.ParagraphFormat.TabStops.Count; t >= 1; t--) // from the last: clearing one moves the rest
                 {
+                    TabStop ts = sel.ParagraphFormat.TabStops[t];
                     if (ts.Position > mikum())    ts.Clear();
                 }
 

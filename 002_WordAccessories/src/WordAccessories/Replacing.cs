@@ -127,6 +127,7 @@ namespace WordAccessories
         {
             var replacements = new List<Replacement>();
             XDocument replacementsDoc = getReplacementsXDoc();
+            if (replacementsDoc == null) return getDefaultReplacements();
             Replacement r;
             foreach (var repE in replacementsDoc.Root.Elements())
             {
@@ -334,7 +335,7 @@ namespace WordAccessories
             Word.Range rangeSearched = null, string undoText = "", bool askForCreationStyle = false, bool charStyleType = false)
         {
             Word.Application app = ThisAddIn.app;
-            if (app.ActiveDocument == null) return false;
+            if (app.Documents.Count == 0) return false;
             else if (app.ActiveDocument.Content.StoryLength < 2) return false; // טקסט ריק
 
             if (app.ActiveDocument.Saved) // added 11-6-19
@@ -405,7 +406,7 @@ namespace WordAccessories
                                 f.Replacement.Text = $"{ (r.TextBefore != "" ? @"\2" : @"\1" ) }";
                             }
 
-                            f.MatchWildcards = r.matchWildcards;
+                            if (r.hideCodes <= 1) f.MatchWildcards = r.matchWildcards;
                         }
                         else // no before and no after + group
                         {
@@ -469,7 +470,7 @@ namespace WordAccessories
 
                             if (r.hideCodes == 2 && r.replace != "") // normal
                             {
-                                f.Text = r.find; f.Replacement.Text = r.replace; // find again
+                                f.Text = r.find; f.Replacement.Text = r.replace; f.MatchWildcards = r.matchWildcards; // find again
                                 f.Execute2007(Replace: Word.WdReplace.wdReplaceAll);
                             }
                         }
@@ -501,7 +502,7 @@ namespace WordAccessories
             Replacement[] r = new Replacement[] { new Replacement("",
                 findText, replaceText, matchWildcards, applyStyle, askForCreationStyle,
                 "", "", 0, 0, "", "", false) };
-            return replace(r, null, undoText);
+            return replace(r, range, undoText, askForCreationStyle, charStyleType);
         }
 
         /// <summary>

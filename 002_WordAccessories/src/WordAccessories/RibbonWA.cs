@@ -258,9 +258,8 @@ namespace WordAccessories
                     new Replacement("", "? /?", "", true, "", false, "", "", 0, 6, "", "", false),  // Mark slash with preceding space.
                     new Replacement("", "?/ ?", "", true, "", false, "", "", 0, 6, "", "", false)  // Mark slash
                 };
+                Replacing.replace(r1, null, "סימון פיסוק החשוד כשגוי", false, false);
             }
-
-            Replacing.replace(r1, null, "סימון פיסוק החשוד כשגוי", false, false);
         }
 
         /// <summary>Handle missing parentheses.</summary>
@@ -473,8 +472,8 @@ namespace WordAccessories
         {
             string t = ((ddFormatItem.SelectedItemIndex >= 2) && (ddFormatItem.SelectedItemIndex <= 7)) ?
                 "מרווח " : "";
-            btnPlus.ScreenTip = "הגדל " + t + ddFormatItem.SelectedItem?.ToString();
-            btnMinus.ScreenTip = "הקטן " + t + ddFormatItem.SelectedItem?.ToString();
+            btnPlus.ScreenTip = "הגדל " + t + ddFormatItem.SelectedItem?.Label;
+            btnMinus.ScreenTip = "הקטן " + t + ddFormatItem.SelectedItem?.Label;
         }
 
         private void btnPicColumn_Click(object sender, RibbonControlEventArgs e)
@@ -560,7 +559,7 @@ namespace WordAccessories
         /// </summary>
         private void btnAddTC_Click(object sender, RibbonControlEventArgs e)
         {
-            if (ThisAddIn.app.ActiveDocument == null) return;
+            if (ThisAddIn.app.Documents.Count == 0) return;
 
             fAddTC t = new fAddTC((ThisAddIn.app.Selection.Type == WdSelectionType.wdSelectionNormal) ? 
                 ThisAddIn.app.Selection.Text.Trim() : "");
@@ -610,6 +609,11 @@ namespace WordAccessories
                         if (selec.Range.Start == t.Range.End)
                             toc = t;
                     }
+                    if (toc == null) // none ends at the cursor: left as Word made it
+                    {
+                        ThisAddIn.UndoRecordEnd("תוכן ענינים כטקסט");
+                        return;
+                    }
                 }
                 else
                 {
@@ -624,7 +628,7 @@ namespace WordAccessories
                 {
                     Word.Document d = ThisAddIn.app.Documents.Add(ThisAddIn.app.ActiveDocument.get_AttachedTemplate().FullName);
                     r.Cut();
-                    selec.Range.SetRange(storeRange.Start, storeRange.End);
+                    selec.SetRange(storeRange.Start, storeRange.End);
                     d.Range().Paste();
                 }
             }

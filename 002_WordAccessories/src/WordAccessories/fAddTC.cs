@@ -23,7 +23,7 @@ namespace WordAccessories
             ThisAddIn.undoRecordStart("הוספת ערך תוכן ענינים");
             Word.Range rng = ThisAddIn.app.Selection.Range;
             rng.Collapse(Word.WdCollapseDirection.wdCollapseEnd);
-            ThisAddIn.app.ActiveDocument.Fields.Add(rng, Word.WdFieldType.wdFieldTOCEntry, "\"" + txtText.Text + "\" \\l " + (int)nudLevel.Value, false);
+            ThisAddIn.app.ActiveDocument.Fields.Add(rng, Word.WdFieldType.wdFieldTOCEntry, "\"" + txtText.Text.Replace("\"", "\\\"") + "\" \\l " + (int)nudLevel.Value, false);
             ThisAddIn.UndoRecordEnd("הוספת ערך תוכן ענינים");
             Close();
         }

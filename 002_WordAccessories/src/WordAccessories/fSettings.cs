@@ -141,7 +141,11 @@ namespace WordAccessories
 
             if (newRecord && cmbPasteDefs.Items.Contains(txtPasteDefName.Text))
             {
-                if (ThisAddIn.showMessageQuestion("קיימת הגדרה בשם זה, לדרוס?")) newRecord = false;
+                if (ThisAddIn.showMessageQuestion("קיימת הגדרה בשם זה, לדרוס?"))
+                {
+                    newRecord = false;
+                    cmbPasteDefs.SelectedItem = txtPasteDefName.Text; // the one overwritten
+                }
                 else return;
             }
 

@@ -18,6 +18,7 @@ namespace WordAccessories
 
             Bookmarks bookmarks = ThisAddIn.app.ActiveDocument.Bookmarks;
             string name = (bHidden ? "_" : "") + validateBmName(bmName);
+            if (name.Length > 40) name = name.Substring(0, 40); // Word's limit
             return bookmarks.Add(name, bmRange);
         }
         private static string validateBmName(string text)

@@ -120,8 +120,10 @@ namespace WordAccessories {
                 if (res == DialogResult.No) newRecord = true;
             }
             if (newRecord && Replacing.getReplacementsIDs().Contains(txtReplacementName.Text)) {
-                if (ThisAddIn.showMessageQuestion("קיימת הגדרה בשם זה, לדרוס?"))
+                if (ThisAddIn.showMessageQuestion("קיימת הגדרה בשם זה, לדרוס?")) {
                     newRecord = false;
+                    listView1.SelectedItems.Clear(); // the one overwritten is found by its name
+                }
                 else
                     return;
             }
@@ -137,7 +139,7 @@ namespace WordAccessories {
                 Globals.Ribbons.RibbonWA.updateUserReplaceMenu();
             }
             else {
-                if (txtReplacementName.Text == listView1.SelectedItems[0].Text || listView1.SelectedItems == null) {
+                if (listView1.SelectedItems.Count == 0 || txtReplacementName.Text == listView1.SelectedItems[0].Text) {
                     Replacing.update(rep, "");
                 }
                 else {
@@ -145,8 +147,9 @@ namespace WordAccessories {
                     Replacing.update(rep, txtReplacementName.Text);
                     Globals.Ribbons.RibbonWA.updateUserReplaceMenu();
                 }
-                lvi = listView1.Items.Insert(listView1.SelectedItems[0].Index + 1, lviFromReplacement(rep));
-                listView1.Items.Remove(listView1.SelectedItems[0]);
+                ListViewItem old = listView1.SelectedItems.Count > 0 ? listView1.SelectedItems[0] : listView1.Items.Cast<ListViewItem>().FirstOrDefault(i => i.Text == rep.id);
+                lvi = listView1.Items.Insert(old != null ? old.Index + 1 : listView1.Items.Count, lviFromReplacement(rep));
+                if (old != null) listView1.Items.Remove(old);
             }
             if (lvi != null) {
                 lvi.Selected = true;
