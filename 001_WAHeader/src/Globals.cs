@@ -31,25 +31,20 @@ namespace WAHeader {
             }
         }
         
-                                internal static Microsoft.Office.Tools.Word.ApplicationFactory Factory
-        {
-            get
-            {
-                return WAHeader.Globals._factory;
+        internal static Microsoft.Office.Tools.Word.ApplicationFactory Factory {
+            get {
+                return _factory;
             }
-            set
-            {
-                if ((WAHeader.Globals._factory == null))
-                {
-                    WAHeader.Globals._factory = value;
+            set {
+                if ((_factory == null)) {
+                    _factory = value;
                 }
-                else
-                {
+                else {
                     throw new System.NotSupportedException();
                 }
             }
         }
-
+        
         internal static ThisRibbonCollection Ribbons {
             get {
                 if ((_ThisRibbonCollection == null)) {

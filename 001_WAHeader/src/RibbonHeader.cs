@@ -48,8 +48,7 @@ namespace WAHeader
                 rng.Expand(WdUnits.wdTable);
                 rng.Tables[1].Delete();
             }
-            Tables tbls = rng.Tables;
-            Table tbl = tbls.Add(rng, 1, 3);
+            Table tbl = rng.Tables.Add(rng, 1, 3);
             tbl.PreferredWidthType = Word.WdPreferredWidthType.wdPreferredWidthPercent;
 
             tbl.PreferredWidth = 90;
@@ -122,13 +121,11 @@ namespace WAHeader
         {
             WordAccessories.ThisAddIn.undoRecordStart(link ? "קשר כותרות" : "נתק כותרות");
             Application wrd = ThisAddIn.app;
-            Section scn = null;
-            var j = wholeDocument ? 1 : wrd.Selection.get_Information(
+            var firstSection = wholeDocument ? 1 : wrd.Selection.get_Information(
                 WdInformation.wdActiveEndSectionNumber) + (link ? 1 : 0);
-            for (int i = j; i <= wrd.ActiveDocument.Sections.Count; i++)
+            for (int i = firstSection; i <= wrd.ActiveDocument.Sections.Count; i++)
             {
-                scn = wrd.ActiveDocument.Sections[i];
-                scn.Headers[wrd.Selection.HeaderFooter.Index].LinkToPrevious = link;
+                wrd.ActiveDocument.Sections[i].Headers[wrd.Selection.HeaderFooter.Index].LinkToPrevious = link;
             }
             WordAccessories.ThisAddIn.UndoRecordEnd(link ? "קשר כותרות" : "נתק כותרות");
         }
