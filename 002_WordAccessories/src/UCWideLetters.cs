@@ -21,33 +21,32 @@ namespace WordAccessories
             ThisAddIn.undoRecordStart((remove ? "ביטול " : "")+ "הרחבת " + letters);
             foreach (char letter in letters)
             {
-                char WideLetter;
-                char rep;
+                char wideLetter;
                 switch (letter)
                 {
                     case (char)Letters.ALEPH:
-                        WideLetter = (char)WideLetters.WIDE_ALEPH;
+                        wideLetter = (char)WideLetters.WIDE_ALEPH;
                         break;
                     case (char)Letters.DALET:
-                        WideLetter = (char)WideLetters.WIDE_DALET;
+                        wideLetter = (char)WideLetters.WIDE_DALET;
                         break;
                     case (char)Letters.HE:
-                        WideLetter = (char)WideLetters.WIDE_HE;
+                        wideLetter = (char)WideLetters.WIDE_HE;
                         break;
                     case (char)Letters.KAF:
-                        WideLetter = (char)WideLetters.WIDE_KAF;
+                        wideLetter = (char)WideLetters.WIDE_KAF;
                         break;
                     case (char)Letters.LAMED:
-                        WideLetter = (char)WideLetters.WIDE_LAMED;
+                        wideLetter = (char)WideLetters.WIDE_LAMED;
                         break;
                     case (char)Letters.FINALMEM:
-                        WideLetter = (char)WideLetters.WIDE_FINALMEM;
+                        wideLetter = (char)WideLetters.WIDE_FINALMEM;
                         break;
                     case (char)Letters.RESH:
-                        WideLetter = (char)WideLetters.WIDE_RESH;
+                        wideLetter = (char)WideLetters.WIDE_RESH;
                         break;
                     case (char)Letters.TAV:
-                        WideLetter = (char)WideLetters.WIDE_TAV;
+                        wideLetter = (char)WideLetters.WIDE_TAV;
                         break;
                     default:
                         // illegal letter
@@ -55,12 +54,12 @@ namespace WordAccessories
                 }
                 if (!remove)
                 {
-                    sel.Find.Execute2007(FindText: letter.ToString(), ReplaceWith: WideLetter.ToString(),
+                    sel.Find.Execute2007(FindText: letter.ToString(), ReplaceWith: wideLetter.ToString(),
                         Replace: Word.WdReplace.wdReplaceAll);
                 }
                 if (remove)
                 {
-                    sel.Find.Execute2007(FindText: WideLetter.ToString(), ReplaceWith: letter.ToString(),
+                    sel.Find.Execute2007(FindText: wideLetter.ToString(), ReplaceWith: letter.ToString(),
                         Replace: Word.WdReplace.wdReplaceAll);
                 }
             }
