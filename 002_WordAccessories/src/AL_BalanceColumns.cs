@@ -162,7 +162,7 @@ namespace WordAccessories
 
                     if (range.Text != null && ContainsText(range.Text))
                     {
-                        if (WriteToLog) ThisAddIn.writeToLog((i) + "\t" + rect.Lines[1].Range.Text.Replace("\r", "CrLf"));
+                        if (WriteToLog) ThisAddIn.writeToLog(i + "\t" + rect.Lines[1].Range.Text.Replace("\r", "CrLf"));
                         previousRect = rect;
                         endsWithBreak = '\0';
                     }
@@ -176,7 +176,7 @@ namespace WordAccessories
                 }
                 catch (Exception ex)
                 {
-                    if (WriteToLog) ThisAddIn.writeToLog ("rect " + (i) + " exp: " + ex.ToString());
+                    if (WriteToLog) ThisAddIn.writeToLog ("rect " + i + " exp: " + ex.ToString());
                 }
             }
 
@@ -255,7 +255,7 @@ namespace WordAccessories
                             int lastParasIndex = paragraphs.Count - 1;
                             if (!ContainsText(paragraphs[lastParasIndex + 1].Range.Text)) lastParasIndex--; // last blank para.
                             var diffPerPara = Math.Abs(Diff) / (lastParasIndex - r.Frames.Count);
-                            diffPerPara -= (float)(diffPerPara % 0.05f); // Arrondi
+                            diffPerPara -= diffPerPara % 0.05f; // Arrondi
                             for (int j = 1; j <= lastParasIndex; j++)
                             {
                                 if (paragraphs[j].Range.Frames.Count == 0) paragraphs[j].SpaceAfter += diffPerPara;
@@ -291,7 +291,7 @@ namespace WordAccessories
                 if (!EndOfSection &&
                    !(endsWithBreak > '\0'))
                     return false; // not requiered
-                if (SecondCol != null && Math.Abs(Diff) <= (float)FirstCol.LastRect.Lines[1].Height * 1.5) return false; // different small
+                if (SecondCol != null && Math.Abs(Diff) <= FirstCol.LastRect.Lines[1].Height * 1.5) return false; // different small
 
                 ran = FirstCol.Range;
 

@@ -212,11 +212,11 @@ namespace WordAccessories
             Word.Selection mySelection = app.Selection;
             var myPS = mySelection.PageSetup;
             float PosToCheck = myPS.PageWidth - mySelection.Information[WdInformation.wdHorizontalPositionRelativeToPage];
-            float CurrColWidth = (int)myPS.TextColumns.FlowDirection == 0 ? myPS.LeftMargin : myPS.RightMargin;
+            float CurrColWidth = myPS.TextColumns.FlowDirection == WdFlowDirection.wdFlowLtr ? myPS.LeftMargin : myPS.RightMargin;
 
             for (int i = 1; i <= myPS.TextColumns.Count; i++)
             {
-                CurrColWidth = CurrColWidth + (float)myPS.TextColumns[i].Width;
+                CurrColWidth = CurrColWidth + myPS.TextColumns[i].Width;
                 if (PosToCheck <= CurrColWidth + (int)mySelection.Range.CharacterWidth)
                     return i;
                 if (i < myPS.TextColumns.Count) CurrColWidth = CurrColWidth + myPS.TextColumns[i].SpaceAfter;
@@ -277,7 +277,7 @@ namespace WordAccessories
 
                 rightTabOffset = para.Range.StoryType != WdStoryType.wdMainTextStory
                     ? mySelection.PageSetup.PageWidth - mySelection.PageSetup.LeftMargin - mySelection.PageSetup.RightMargin :
-                    rightTabOffset = para.Range.PageSetup.TextColumns[1].Width;
+                    para.Range.PageSetup.TextColumns[1].Width;
 
                 if (KeyTab.Position == rightTabOffset) continue;
 
@@ -372,7 +372,7 @@ namespace WordAccessories
 
             Word.Pages myPages = app.ActiveWindow.ActivePane.Pages;
 
-            int loopStart = section != null ? (int) section.Index : 1;
+            int loopStart = section != null ? section.Index : 1;
             int loopEnd = section != null ? loopStart : Secs.Count;
             for (int i = loopStart; i <= loopEnd; i++)
             {
