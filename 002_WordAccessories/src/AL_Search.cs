@@ -43,7 +43,7 @@ namespace WordAccessories
         {
         }
 
-        public bool searchM2(String query, Word.Document doc)
+        public bool search(String query, Word.Document doc)
         {
             if (!parseQuery(query))
             {

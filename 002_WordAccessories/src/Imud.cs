@@ -22,14 +22,14 @@ namespace WordAccessories
             if (!ThisAddIn.isStyleExist("FirstWord")) createStyle();
 
 
-            int docWidth = Properties.Settings.Default.imudSkipIfSmaller;
+            int minLength = Properties.Settings.Default.imudSkipIfSmaller;
             int justfyIf = Properties.Settings.Default.imudSkipIfAlignment;
 
             ThisAddIn.undoRecordStart("עיצוב מילת פתיח");
             Word.Range rngPara;
             int ctr = 0;
             int PbarCtr = 0;
-            int scrollBar = ThisAddIn.getRange().Paragraphs.Count / 10;
+            int progressStep = ThisAddIn.getRange().Paragraphs.Count / 10;
             app.StatusBar = "מבצע...  ";
             foreach (Word.Paragraph para in ThisAddIn.getRange().Paragraphs)
             {
@@ -37,7 +37,7 @@ namespace WordAccessories
                 {
                     if (para.Previous() != null && para.Previous().Style.NameLocal == "FirstWord") continue;
                     rngPara = para.Range;
-                    if (rngPara.Text.Length >= docWidth && (para.Alignment == WdParagraphAlignment.wdAlignParagraphJustify || para.Alignment == WdParagraphAlignment.wdAlignParagraphRight && justfyIf == 1))
+                    if (rngPara.Text.Length >= minLength && (para.Alignment == WdParagraphAlignment.wdAlignParagraphJustify || para.Alignment == WdParagraphAlignment.wdAlignParagraphRight && justfyIf == 1))
                     {
                         rngPara.Collapse();
                         rngPara.MoveEndUntil(" ");
@@ -54,7 +54,7 @@ namespace WordAccessories
                     continue;
                 }
 
-                if (ctr++ == scrollBar)
+                if (ctr++ == progressStep)
                 {
                     app.StatusBar = "מבצע...  " + (++PbarCtr * 10) + "%";
                     ctr = 0;
@@ -76,7 +76,7 @@ namespace WordAccessories
             ThisAddIn.undoRecordStart("הסרת עיצוב מילת פתיח");
 
             int ctr = 0;
-            int scrollBar = ThisAddIn.getRange().Paragraphs.Count / 10;
+            int progressStep = ThisAddIn.getRange().Paragraphs.Count / 10;
             int Pctr = 0;
             app.StatusBar = "מבצע...  ";
             foreach (Word.Paragraph para in ThisAddIn.getRange().Paragraphs)
@@ -90,7 +90,7 @@ namespace WordAccessories
                     rng.Delete();
                 }
 
-                if (ctr++ == scrollBar)
+                if (ctr++ == progressStep)
                 {
                     app.StatusBar = "מבצע...  " + (++Pctr * 10) + "%";
                     ctr = 0;
@@ -119,11 +119,11 @@ namespace WordAccessories
             Word.Range rngPara;
             Word.Selection myselection = app.Selection;
 
-            int docWidth = Properties.Settings.Default.imudSkipIfSmaller;
+            int minLength = Properties.Settings.Default.imudSkipIfSmaller;
             int justfyIf = Properties.Settings.Default.imudSkipIfAlignment;
 
-            int scrollBarctr = 0;
-            int scrollBar = ThisAddIn.getRange().Paragraphs.Count / 10;
+            int ctr = 0;
+            int progressStep = ThisAddIn.getRange().Paragraphs.Count / 10;
             int PbarCtr = 0;
             string Err = "";
 
@@ -133,16 +133,16 @@ namespace WordAccessories
             app.StatusBar = "מבצע...  ";
             foreach (Word.Paragraph para in ThisAddIn.getRange().Paragraphs)
             {
-                if (scrollBarctr++ == scrollBar)
+                if (ctr++ == progressStep)
                 {
                     app.StatusBar = "מבצע...  " + (++PbarCtr * 10) + "%";
-                    scrollBarctr = 0;
+                    ctr = 0;
                 }
 
                 try
                 {
                     rngPara = para.Range;
-                    if (rngPara.Text.Length < docWidth || (para.Alignment != WdParagraphAlignment.wdAlignParagraphJustify && (para.Alignment != WdParagraphAlignment.wdAlignParagraphRight || justfyIf != 1)))
+                    if (rngPara.Text.Length < minLength || (para.Alignment != WdParagraphAlignment.wdAlignParagraphJustify && (para.Alignment != WdParagraphAlignment.wdAlignParagraphRight || justfyIf != 1)))
                         continue;
 
                     rngPara.Collapse(WdCollapseDirection.wdCollapseEnd);

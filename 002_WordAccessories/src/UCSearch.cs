@@ -17,8 +17,8 @@ namespace WordAccessories
         {
             lstResults.Items.Clear();
             search = new Search();
-            search.searchM2(textBox1.Text, ThisAddIn.app.ActiveDocument);
-            if (search.results == null) return; // malformed query: searchM2 gave its message
+            search.search(textBox1.Text, ThisAddIn.app.ActiveDocument);
+            if (search.results == null) return; // malformed query: search gave its message
             foreach (Search.result r in search.results)
             {
                 string text = getResultRange(r).Text.Replace('\r', ' ').Replace('\n', ' ').Replace('\v', ' ');

@@ -212,7 +212,7 @@ namespace WordAccessories
             var reps = getReplacements();
             Replacement rep = null;
             bool found = false;
-            int otputint = 0;
+            int added = 0;
 
             foreach (var newRep in newReps) // for everyNewReplacement
             {
@@ -238,14 +238,14 @@ namespace WordAccessories
                         }
                     }
                     repDoc.Root.Add(newRep.toXElement());
-                    otputint += 1;
+                    added += 1;
                 }
             }
 
             try
             {
                 repDoc.Save(path);
-                return otputint;
+                return added;
             }
             catch (Exception)
             {
