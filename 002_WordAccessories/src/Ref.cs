@@ -30,7 +30,7 @@ namespace WordAccessories
                 {
                     break;
                 }
-                if ((c >= 0x05d0 && c <= 0x05ea) ||
+                if ((c >= (char)Letters.ALEPH && c <= (char)Letters.TAV) ||
                      (c >= '0' && c <= '9') ||
                     (c >= 'a' && c <= 'z') ||
                     (c >= 'A' && c <= 'Z'))

@@ -71,7 +71,6 @@ namespace WordAccessories
             {
                 if (!File.Exists(path))
                     path = DefaultPath;
-                XDocument replacementsDoc;
                 if (!File.Exists(path))
                 {
                     var sw = new System.IO.StreamWriter(path);
@@ -79,8 +78,7 @@ namespace WordAccessories
                     sw.Close();
                 }
 
-                replacementsDoc = XDocument.Load(path);
-                return replacementsDoc;
+                return XDocument.Load(path);
             }
             catch (Exception) {return null;}
         }
@@ -91,7 +89,7 @@ namespace WordAccessories
         /// <param name="fullPath"></param>
         public static void createNewFile(string fullPath)
         {
-            var doc = new XDocument(new XDeclaration("2.0", "utf-8", "yes"),
+            var doc = new XDocument(new XDeclaration("1.0", "utf-8", "yes"),
                 new XElement("Root"));
             doc.Save(fullPath);
             path = fullPath;
