@@ -84,7 +84,7 @@ namespace WordAccessories
         }
 
         /// <summary>
-        /// יוצר קובץ מקובץ חדש
+        /// יוצר קובץ החלפות חדש ועובר אליו
         /// </summary>
         /// <param name="fullPath"></param>
         public static void createNewFile(string fullPath)
@@ -119,7 +119,7 @@ namespace WordAccessories
         /// <summary>
         /// מחזיר את כל ההחלפות שנמצאות בקובץ החלפות של המשתמש
         /// </summary>
-        /// <param name="group">הוואריין מסנן כל החלפות שאינן תחת קובץ זה - אם מציינים ריק יוחזרו כל ההחלפות</param>
+        /// <param name="group">מסנן את ההחלפות שאינן בקבוצה זו - אם מציינים ריק יוחזרו כל ההחלפות</param>
         /// <returns></returns>
         public static Replacement[] getReplacements(string group = "") // IDs
         {
@@ -144,7 +144,7 @@ namespace WordAccessories
         /// <summary>
         /// מחזיר את כל המזהים של ההחלפות שנמצאות בקובץ החלפות של המשתמש
         /// </summary>
-        /// <param name="group">הוואריין מסנן כל החלפות שאינן תחת קובץ זה - אם מציינים ריק יוחזרו כל ההחלפות</param>
+        /// <param name="group">מסנן את ההחלפות שאינן בקבוצה זו - אם מציינים ריק יוחזרו כל ההחלפות</param>
         /// <returns></returns>
         public static string[] getReplacementsIDs(string group = "") // IDs
         {
@@ -203,7 +203,7 @@ namespace WordAccessories
         /// מוסיף מערך החלפות ייחודיות לקובץ החלפות משתמש
         /// </summary>
         /// <param name="newReps"></param>
-        /// <returns>אם קיימים מזהים זהים - יפרסם את הכפילות אך הוסיף זה אך. מספר החלפות שהוספנו IO|X-: כשל כללי</returns>
+        /// <returns>מספר ההחלפות שנוספו (החלפה זהה לקיימת אינה נוספת, ולמזהה קיים נוסף _1) | 1- - כשל כללי</returns>
         public static int add(Replacement[] newReps)
         {
             var repDoc = getReplacementsXDoc();
@@ -325,8 +325,8 @@ namespace WordAccessories
         /// <summary>
         /// בודק אם יש סימני חלפות בטווח. אם יש - מחליף אותם בחלופים המוגדרים בקובץ החלפות של המשתמש
         /// </summary>
-        /// <param name="rangeSearched">טווח לעבודה. אינו תת-טווח של החלפות. אם לא יצויין יעבוד לפי מה שהוגדר בחיפוש התלמודי</param>
-        /// <param name="undoText">הודעה שתופיע בלחצן של עורך וורד בעת ביטול פעולה. מה לעשות</param>
+        /// <param name="rangeSearched">טווח לעבודה. אם לא יצויין - הטקסט שנבחר, ובהעדר בחירה - המסמך כולו</param>
+        /// <param name="undoText">הודעה שתופיע בלחצן של עורך וורד בעת ביטול פעולה</param>
         /// <returns></returns>
         public static bool replace(
             Replacement[] replacements,
@@ -364,11 +364,11 @@ namespace WordAccessories
             try
             {
 
-                foreach (var rng in ranges) // yml same thing for everyOtherRNGS
+                foreach (var rng in ranges) // every range
                 {
                     Find f = rng.Find;
 
-                    foreach (var r in replacements) // if we need to find multi? lets run here too
+                    foreach (var r in replacements) // every replacement, in turn
                     {
                         f.MatchWildcards = r.matchWildcards;
                         f.Replacement.ClearFormatting();
