@@ -430,7 +430,7 @@ namespace WordAccessories
         private RibbonButton CreateRibbonButton(string label, RibbonControlEventHandler onClick)
         {
             RibbonButton menuButton = Factory.CreateRibbonButton();
-            menuButton.Click += new RibbonControlEventHandler(onClick.Invoke);
+            menuButton.Click += onClick;
             menuButton.Label = label;
 
             return menuButton;
